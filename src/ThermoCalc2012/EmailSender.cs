@@ -1,0 +1,26 @@
+using System.Linq;
+using System.Net.Mail;
+using ThermoCalc2012.Data;
+
+namespace ThermoCalc2012.Common
+{
+    public static class EmailSender
+    {
+        public static void SendEmail(string from, string to, string subject, string body)
+        {
+                        SmtpClient smtpClient = new SmtpClient();
+            smtpClient.Host = "smtp.mailer.example";
+            smtpClient.Port = 25;
+            smtpClient.DeliveryMethod = SmtpDeliveryMethod.Network;
+
+            smtpClient.EnableSsl = false; 
+
+            smtpClient.UseDefaultCredentials = false;
+
+            smtpClient.Credentials = new System.Net.NetworkCredential("calc@mailer.example", "PASSWORD_PLACEHOLDER");
+            MailMessage mailMessage = new MailMessage(from, to, subject, body);
+            mailMessage.IsBodyHtml = true;
+            smtpClient.Send(mailMessage);
+        }
+    }
+}
