@@ -6,7 +6,7 @@ using System.Web.UI.HtmlControls;
 using System.Net.Mail;
 
 using common = ThermoCalc2012.Common;
-using resources = ThermoCalc2012.Resources;
+using resources = Resources;
 using thermocalc=ThermoCalc2012.ThermoCalc;
 using pelmetroData = ThermoCalc2012.Data;
 

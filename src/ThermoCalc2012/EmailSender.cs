@@ -9,8 +9,8 @@ namespace ThermoCalc2012.Common
         public static void SendEmail(string from, string to, string subject, string body)
         {
                         SmtpClient smtpClient = new SmtpClient();
-            smtpClient.Host = "smtp.mailer.example";
-            smtpClient.Port = 25;
+            smtpClient.Host = System.Web.Configuration.WebConfigurationManager.AppSettings["SmtpHost"];
+            smtpClient.Port = System.Convert.ToInt32(System.Web.Configuration.WebConfigurationManager.AppSettings["SmtpPort"]);
             smtpClient.DeliveryMethod = SmtpDeliveryMethod.Network;
 
             smtpClient.EnableSsl = false; 

@@ -85,7 +85,7 @@ namespace ThermoCalc2012.ThermoCalc
                         NobbBr = Resources.Resources.Thermo_STD_Blokk350Hjorne_NOBB,
                         ArtikkelNavn = Resources.Resources.Thermo_STD_Blokk350Hjorne,
                         Enhet = Resources.Resources.Thermo_STD_Blokk350Hjorne_Enhet,
-                        UnitPrice = Resources.Resources.Thermo_STD_Blokk350Apen_Pris.ToDoubleOrZero(),
+                        UnitPrice = Resources.Resources.Thermo_STD_Blokk350Hjorne_Pris.ToDoubleOrZero(),
                         Antall = stdblvh
                 };
 

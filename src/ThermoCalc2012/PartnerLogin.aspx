@@ -1,0 +1,1 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="ThermoCalc2012.PartnerLogin" %>
