@@ -99,7 +99,7 @@ namespace ThermoCalc2012.SirocSE
             PrintString += "\t\t\t\t</div>";
 
             // Siroc L-element
-            PrintString += SkrivTabellStart("Siroc L-element", "Höjd (mm)", "Skikt", "Tjocklek (mm)", "Bredd (m)", "Antal (st)", "Mängd", "Enhet");
+            PrintString += SkrivTabellStart("Siroc L-element", "Höjd (mm)", "", "", "", "Antal (st)", "Mängd", "Enhet");
             PrintString += SkrivRad(SirocL_Ytterhorn_Navn, siroc.SirocL_Ytterhorn_Hojd, "", "", "", siroc.SirocL_Ytterhorn_Antal, siroc.SirocL_Ytterhorn_TotalLengd, "meter");
             PrintString += SkrivRad(SirocL_RAK_Navn, siroc.SirocL_RAK_Hojd, "", "", "", siroc.SirocL_RAK_Antal, siroc.SirocL_RAK_TotalLengd, "meter");
             PrintString += SkrivTabellSlut();
