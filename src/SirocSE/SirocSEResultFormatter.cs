@@ -87,14 +87,14 @@ namespace ThermoCalc2012.SirocSE
             PrintString += "\t\t\t\t\t\t\t<td colspan=\"6\" class=\"Header2\">Kundinformation</td>";
             PrintString += "\t\t\t\t\t\t\t<td colspan=\"2\" class=\"Header2\">Projektdata</td>";
             PrintString += "\t\t\t\t\t\t</tr>";
-            PrintString += SkrivLinje(8);
+            PrintString += SkrivLinje();
             PrintString += SkrivKundRad("Namn/Företag:", customer.Name, "E-post:", customer.Email, "Omkrets:", input.Om + " meter");
             PrintString += SkrivKundRad("Adress:", customer.Address, "Telefon:", customer.MobilePhone, "Ytterhörn:", input.YH + " st.");
             PrintString += SkrivKundRad("Postnr/ort:", customer.PostAddress, "Telefax:", customer.Telefax, "Innerhörn:", input.IH + " st.");
             PrintString += SkrivKundRad("Byggadress:", input.AdrBygg, "Län:", input.LA, "Area, brutto:", input.a + " m<sup>2</sup>");
             PrintString += SkrivKundRad("", "", "Kommun:", input.KO, "Höjd Siroc L:", input.LH + " mm");
             PrintString += SkrivKundRad("", "", "", "", "Jordart:", input.JO);
-            PrintString += SkrivLinje(8);
+            PrintString += SkrivLinje();
             PrintString += "\t\t\t\t\t</table>";
             PrintString += "\t\t\t\t</div>";
 
@@ -132,13 +132,13 @@ namespace ThermoCalc2012.SirocSE
             PrintString += SkrivRad("Armeringsjärn i kantbalk", "", "", "", "", "", armering.ARME, "meter");
             PrintString += SkrivRad("Armeringsnät i platta", "", "", "", "", "", armering.NAT, "st.");
             PrintString += SkrivRad("Distanser för armering", "", "", "", "", "", armering.ADIST, "st.");
-            PrintString += SkrivLinje(8);
+            PrintString += SkrivLinje();
             PrintString += "\t\t\t\t\t\t<tr>";
             PrintString += "\t\t\t\t\t\t\t<td colspan=\"6\" class=\"Header2\">Beräknat U-värde för grundkonstruktionen</td>";
             PrintString += "\t\t\t\t\t\t\t<td class=\"Col_7\">" + String.Format("{0:N3}", parameters.Uverdi) + "</td>";
             PrintString += "\t\t\t\t\t\t\t<td class=\"Col_8\">W/m<sup>2</sup>K</td>";
             PrintString += "\t\t\t\t\t\t</tr>";
-            PrintString += SkrivLinje(8);
+            PrintString += SkrivLinje();
             PrintString += "                      <tr>";
             PrintString += "                          <td colspan=\"7\" align=left>Orderfax: 70 00 00 00</td><td align=right>Ordermail: <a href=\"mailto:order@byggeshop.example\">order@byggeshop.example</a></td>";
             PrintString += "                      </tr>";
@@ -153,9 +153,9 @@ namespace ThermoCalc2012.SirocSE
             return PrintString;
         } //end function SkrivUtSvarSkjema
 
-        private static string SkrivLinje(int colspan)
+        private static string SkrivLinje()
         {
-            return "\t\t\t\t\t\t<tr><td colspan=\"" + colspan + "\" style=\"BORDER-TOP:black thin solid; FONT-SIZE:2pt; HEIGHT:2px\">&nbsp;</td></tr>";
+            return "\t\t\t\t\t\t<tr><td colspan=\"8\" style=\"BORDER-TOP:black thin solid; FONT-SIZE:2pt; HEIGHT:2px\">&nbsp;</td></tr>";
         }
 
         private static string SkrivKundRad(string text1, string verdi1, string text2, string verdi2, string text3, string verdi3)
@@ -177,14 +177,14 @@ namespace ThermoCalc2012.SirocSE
         {
             string PrintString = "\t\t\t\t<div style=\"LEFT: 5px; MARGIN-RIGHT: 10px; POSITION: relative; TOP: 20px\">";
             PrintString += "\t\t\t\t\t<table border=\"0\" width=\"95%\">";
-            PrintString += SkrivLinje(8);
+            PrintString += SkrivLinje();
             PrintString += "\t\t\t\t\t\t<tr>";
             for (int i = 0; i < rubriker.Length; i++)
             {
                 PrintString += "\t\t\t\t\t\t\t<th align=\"left\" class=\"" + (i == 0 ? "Header2" : "Header3") + "\">" + rubriker[i] + "</th>";
             }
             PrintString += "\t\t\t\t\t\t</tr>";
-            PrintString += SkrivLinje(8);
+            PrintString += SkrivLinje();
             return PrintString;
         }
 
@@ -205,7 +205,7 @@ namespace ThermoCalc2012.SirocSE
 
         private static string SkrivTabellSlut()
         {
-            return SkrivLinje(8) + "\t\t\t\t\t</table>\t\t\t\t</div>";
+            return SkrivLinje() + "\t\t\t\t\t</table>\t\t\t\t</div>";
         }
 
         #endregion Methods
