@@ -31,13 +31,13 @@ namespace ThermoCalc2012.Tests
         {
             var browser = new Browser();
             browser.Get(Url);
-            browser.Post(Url, new Dictionary<string, string> { { "__EVENTTARGET", county == null ? "" : "ddl_Len" }, { "ddl_Len", county ?? "-1" }, { "ddl_LH", "-1" }, { "ddl_Jordart", "-1" } });
+            browser.Post(Url, new Dictionary<string, string> { { "__EVENTTARGET", "ddl_Len" }, { "ddl_Len", county }, { "ddl_LH", "-1" }, { "ddl_Jordart", "-1" } });
             return browser;
         }
 
-        private static string Calculate(Browser browser, string url, string municipality, string height, string soil, string email)
+        private string Calculate(Browser browser, string municipality, string height, string soil, string email)
         {
-            return browser.Post(url, new Dictionary<string, string>
+            return browser.Post(Url, new Dictionary<string, string>
             {
                 { "ddl_Len", "Norrbottens län" }, { "ddl_kommun", municipality }, { "ddl_LH", height }, { "ddl_Jordart", soil },
                 { "txtOmkrets", "46,8" }, { "txtUtvHjorner", "6" }, { "txtInnvHjorner", "2" }, { "txtAreal", "130" },
@@ -61,7 +61,7 @@ namespace ThermoCalc2012.Tests
         [Fact]
         public void CalculationAbove400_ShowsTheSirocSECalculatorsResults()
         {
-            string result = Calculate(ChooseCounty("Norrbottens län"), Url, "Luleå", "500", "Lera_Silt", "sven@example.se");
+            string result = Calculate(ChooseCounty("Norrbottens län"), "Luleå", "500", "Lera_Silt", "sven@example.se");
 
             Assert.Equal("Sven Svensson", Browser.Row(result, "Namn/Företag:")[1]);
             Assert.Equal("Luleå", Browser.Row(result, "Kommun:")[4]);
@@ -85,7 +85,7 @@ namespace ThermoCalc2012.Tests
         [Fact]
         public void CalculationAt400_HasNoUPlatesAndThreeLayers()
         {
-            string result = Calculate(ChooseCounty("Norrbottens län"), Url, "Kiruna", "400", "Berg", "sven@example.se");
+            string result = Calculate(ChooseCounty("Norrbottens län"), "Kiruna", "400", "Berg", "sven@example.se");
 
             Assert.Equal(new[] { "400", "35" }, Cells(result, "Siroc L-element, rak", 1, 5));
             Assert.DoesNotContain("Skarvplåt U", result);
@@ -99,12 +99,12 @@ namespace ThermoCalc2012.Tests
         [Fact]
         public void CalculationWithoutMunicipalityOrSoil_ShowsTheErrorLabelAndNoResult()
         {
-            string noMunicipality = Calculate(ChooseCounty("Norrbottens län"), Url, "-1", "400", "Berg", "sven@example.se");
+            string noMunicipality = Calculate(ChooseCounty("Norrbottens län"), "-1", "400", "Berg", "sven@example.se");
             Assert.Contains("<span id=\"lblKommun\" style=\"color:Red;\">Välj kommun</span>", noMunicipality);
             Assert.DoesNotContain("lblJordArt", noMunicipality);
             Assert.DoesNotContain("Siroc L-element, rak", noMunicipality);
 
-            string noSoil = Calculate(ChooseCounty("Norrbottens län"), Url, "Luleå", "400", "-1", "sven@example.se");
+            string noSoil = Calculate(ChooseCounty("Norrbottens län"), "Luleå", "400", "-1", "sven@example.se");
             Assert.Contains("<span id=\"lblJordArt\" style=\"color:Red;\">Välj jordart</span>", noSoil);
             Assert.DoesNotContain("lblKommun", noSoil);
             Assert.DoesNotContain("Siroc L-element, rak", noSoil);
@@ -114,7 +114,7 @@ namespace ThermoCalc2012.Tests
         public void SendEmail_DeliversTheResultAndSaysSo()
         {
             var browser = ChooseCounty("Norrbottens län");
-            Calculate(browser, Url, "Luleå", "500", "Sand_Moran", "se@example.se");
+            Calculate(browser, "Luleå", "500", "Sand_Moran", "se@example.se");
 
             string page = browser.Post(Url, new Dictionary<string, string> { { "email", "se@example.se" }, { "SendMail", "Skicka e-post" } });
 
