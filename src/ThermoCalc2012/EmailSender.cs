@@ -13,14 +13,16 @@ namespace ThermoCalc2012.Common
             smtpClient.Port = System.Convert.ToInt32(System.Web.Configuration.WebConfigurationManager.AppSettings["SmtpPort"]);
             smtpClient.DeliveryMethod = SmtpDeliveryMethod.Network;
 
-            smtpClient.EnableSsl = false; 
+            smtpClient.EnableSsl = true; 
 
             smtpClient.UseDefaultCredentials = false;
 
             smtpClient.Credentials = new System.Net.NetworkCredential("calc@mailer.example", "PASSWORD_PLACEHOLDER");
             MailMessage mailMessage = new MailMessage(from, to, subject, body);
             mailMessage.IsBodyHtml = true;
-            smtpClient.Send(mailMessage);
+            using (smtpClient)
+            using (mailMessage)
+                smtpClient.Send(mailMessage);
         }
     }
 }
