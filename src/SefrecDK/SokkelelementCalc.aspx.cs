@@ -152,7 +152,7 @@ namespace ThermoCalc2012
                 SirocCalculatorInput, 
                 true, "");
             
-            string emailResult = "<span style=\"color:green\" > Email sendt til " + receiver + " </span>";
+            string emailResult = "<span style=\"color:green\" > Email sendt til " + HttpUtility.HtmlEncode(receiver) + " </span>";
 
             try
             {
@@ -160,7 +160,7 @@ namespace ThermoCalc2012
             }
             catch (Exception ex)
             {
-                emailResult = "<span style=\"color:red\" > Kunne ikke sende epost. Feilmelding: " + ex.Message;
+                emailResult = "<span style=\"color:red\" > Kunne ikke sende epost. Feilmelding: " + HttpUtility.HtmlEncode(ex.Message);
                 emailResult += " </span>";
             }
 

@@ -93,7 +93,7 @@ namespace ThermoCalc2012.SirocSE
             PrintString += SkrivKundRad("Postnr/ort:", customer.PostAddress, "Telefax:", customer.Telefax, "Innerhörn:", input.IH + " st.");
             PrintString += SkrivKundRad("Byggadress:", input.AdrBygg, "Län:", input.LA, "Area, brutto:", input.a + " m<sup>2</sup>");
             PrintString += SkrivKundRad("", "", "Kommun:", input.KO, "Höjd Siroc L:", input.LH + " mm");
-            PrintString += SkrivKundRad("", "", "", "", "Jordart:", input.JO);
+            PrintString += SkrivKundRad("", "", "", "", "Jordart:", HttpUtility.HtmlEncode(input.JO));
             PrintString += SkrivLinje();
             PrintString += "\t\t\t\t\t</table>";
             PrintString += "\t\t\t\t</div>";

@@ -263,14 +263,14 @@ namespace ThermoCalc2012
             string toAddress = (string)Request.Form["email"];
             string htmlBody = thermocalc.ThermoCalculatorResultFormatter.SkrivUtSvarSkjema(this.ThermoCalc, this.ThermoCalcResult, this.Customer, false, true,"");
 
-            String htmlAnswer = "<span style=\"color:green\" > Email sendt til " + toAddress + " </span>";
+            String htmlAnswer = "<span style=\"color:green\" > Email sendt til " + System.Web.HttpUtility.HtmlEncode(toAddress) + " </span>";
             try
             {
                 common.EmailSender.SendEmail("no-reply@pelmetro.example", toAddress, "Resultat fra Pelmetro ThermoCalc", htmlBody);
             }
             catch (Exception ex)
             {
-                htmlAnswer = "<span style=\"color:red\" > Kunne ikke sende epost. Feilmelding: " + ex.Message;
+                htmlAnswer = "<span style=\"color:red\" > Kunne ikke sende epost. Feilmelding: " + System.Web.HttpUtility.HtmlEncode(ex.Message);
                 htmlAnswer += " </span>";
             }
             string str = thermocalc.ThermoCalculatorResultFormatter.SkrivUtSvarSkjema(this.ThermoCalc, this.ThermoCalcResult, this.Customer, this.ShowPrices, false, htmlAnswer);

@@ -292,7 +292,7 @@ namespace ThermoCalc2012.ThermoCalc
             }
             strOut += "                  </tr>";
             strOut += "                  <tr>";
-            strOut += "                     <td colspan=\"" + colspan + "\" class=\"horisontal_linje_top\">&nbsp;</td";
+            strOut += "                     <td colspan=\"" + colspan + "\" class=\"horisontal_linje_top\">&nbsp;</td>";
             strOut += "                  </tr>";
             strOut += "                  <!-- Her kommer linjene for Thermomur -->";
 

@@ -108,6 +108,10 @@ namespace ThermoCalc2012.Tests
             Assert.Equal(0, result.Arm800);
             Assert.Equal(5, result.Elas);
             Assert.Equal(50, result.MElas);
+            // 34 + 2 * (6 + 1) = 48 m of protective mesh: 5 rolls of 10 m
+            var oneInnerCorner = House("Let");
+            oneInnerCorner.InnvendigeHjorner = 1;
+            Assert.Equal(5, new SirocCalculator().CalculateSiroc(oneInnerCorner).Elas);
         }
 
         [Fact]
@@ -122,6 +126,8 @@ namespace ThermoCalc2012.Tests
             Assert.Equal(0, result.Arm600);
             Assert.Equal(4, result.Arm800);
             Assert.Equal(4, result.Sokkellas);
+            // 32 + 2 * (6 + 2) = 48 m of protective mesh: 5 rolls of 10 m
+            Assert.Equal(5, result.Elas);
         }
 
         [Fact]

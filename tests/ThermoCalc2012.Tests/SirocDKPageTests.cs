@@ -70,6 +70,9 @@ namespace ThermoCalc2012.Tests
             string mail = site.MailTo("dk@example.dk");
             Assert.Contains("Sokkelelement LET, Lige", mail);
             Assert.DoesNotContain("name=\"SendMail\"", mail);
+
+            page = browser.Post(site.BaseUrl + "SokkelelementCalc.aspx", new Dictionary<string, string> { { "email", "jens&co@example.dk" }, { "SendMail", "Send e-mail" } });
+            Assert.Contains("<span style=\"color:green\" > Email sendt til jens&amp;co@example.dk </span>", page);
         }
     }
 }

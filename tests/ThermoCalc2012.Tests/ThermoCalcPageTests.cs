@@ -125,6 +125,9 @@ namespace ThermoCalc2012.Tests
             Assert.Contains("Mengdeberegning Pelmetro Thermomur 350", mail);
             Assert.Contains("thermo@example.no", mail);
             Assert.DoesNotContain("name=\"SendMail\"", mail);
+
+            page = browser.Post(site.BaseUrl + "Default.aspx", new Dictionary<string, string> { { "email", "ola&kari@example.no" }, { "SendMail", "Send e-post" } });
+            Assert.Contains("<span style=\"color:green\" > Email sendt til ola&amp;kari@example.no </span>", page);
         }
     }
 }

@@ -124,11 +124,11 @@ namespace ThermoCalc2012.SirocDK
 			if (input.SirocType == "Let")
 			{
                 //防護網條數
-				calculatorResult.Elas = (int)System.Math.Ceiling((double)(calculatorResult.AligeL + 2 * (calculatorResult.AuhjL + calculatorResult.AihjL))) / 10;
+				calculatorResult.Elas = (int)System.Math.Ceiling((double)(calculatorResult.AligeL + 2 * (calculatorResult.AuhjL + calculatorResult.AihjL)) / 10);
 			}
 			else
 			{
-				calculatorResult.Elas = (int)System.Math.Ceiling((double)(calculatorResult.AligeT + 2 * (calculatorResult.AuhjT + calculatorResult.AihjT))) / 10;
+				calculatorResult.Elas = (int)System.Math.Ceiling((double)(calculatorResult.AligeT + 2 * (calculatorResult.AuhjT + calculatorResult.AihjT)) / 10);
 			}
 			calculatorResult.MElas = calculatorResult.Elas * 10;//防護網米數
             return calculatorResult;
