@@ -1,7 +1,8 @@
 # SMTP server stand-in for EmailSender, started by start.sh: Debian's aiosmtpd on HOST:PORT with STARTTLS
 # required, as EmailSender sends with EnableSsl. It delivers nothing and prints every message it receives
 # (aiosmtpd's Debugging handler). It asks for no login. It takes TLS 1.0, the only version that Mono's SmtpClient
-# offers on Debian.   Usage: smtp-standin.py HOST PORT CERTFILE KEYFILE
+# offers on Debian.
+# Usage: smtp-standin.py HOST PORT CERTFILE KEYFILE
 import ssl
 import sys
 import threading
