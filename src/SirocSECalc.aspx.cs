@@ -349,7 +349,7 @@ namespace ThermoCalc2012
       var jackofoamInputs = this.LesInnXML_variabler();
       var customerInfo = this.ReadCustomerInfo();
 
-      var sirocOutput = SirocSECalculators.SirocCalculator(sirocInput);
+      var sirocOutput = SirocSECalculators.CalculateSiroc(sirocInput);
 
       sirocInput.IsoLag = sirocOutput.IsoLag;
 

@@ -262,47 +262,47 @@ namespace ThermoCalc2012.SirocDK
             string strDato = "";
             DateTime now = DateTime.Now;
             strDato = now.Day + ". ";
-            string months = null;
+            string month = null;
             switch (now.Month)
             {
                 case 1:
-                    months = "Januar";
+                    month = "Januar";
                     break;
                 case 2:
-                    months = "Februar";
+                    month = "Februar";
                     break;
                 case 3:
-                    months = "Mars";
+                    month = "Mars";
                     break;
                 case 4:
-                    months = "April";
+                    month = "April";
                     break;
                 case 5:
-                    months = "Mai";
+                    month = "Mai";
                     break;
                 case 6:
-                    months = "Juni";
+                    month = "Juni";
                     break;
                 case 7:
-                    months = "Juli";
+                    month = "Juli";
                     break;
                 case 8:
-                    months = "August";
+                    month = "August";
                     break;
                 case 9:
-                    months = "September";
+                    month = "September";
                     break;
                 case 10:
-                    months = "Oktober";
+                    month = "Oktober";
                     break;
                 case 11:
-                    months = "November";
+                    month = "November";
                     break;
                 case 12:
-                    months = "Desember";
+                    month = "Desember";
                     break;
             }
-            strDato = strDato + months + " " + now.Year;
+            strDato = strDato + month + " " + now.Year;
             PrintString += "\t\t\t\t\t\t\t<td colspan=\"8\" style=\"FONT-SIZE:2pt; BORDER-BOTTOM:black thin solid; HEIGHT:20px\"><span style=\"FONT-SIZE:10px;FLOAT:right\">Dato:  " + strDato + "</span></td>";
             PrintString += "\t\t\t\t\t\t</tr>";
             PrintString += "\t\t\t\t\t\t<tr>";
@@ -408,7 +408,7 @@ namespace ThermoCalc2012.SirocDK
             string strSirocBredde = null;
             string strSirocLaengde = null;
             string strSirocSvarEnhet = null;
-            double intSirocMetres = 0;
+            double dblSirocMetres = 0;
             int intSirocCount = 0;
 
             if (sirocInput.SirocType == "Let")
@@ -420,7 +420,7 @@ namespace ThermoCalc2012.SirocDK
                 strSirocLaengde = SirocLetLige_Længde;
                 strSirocSvarEnhet = SirocLetLige_SvarEnhet;
                 intSirocCount = sirocResult.AligeL;
-                intSirocMetres = sirocResult.MligeL;
+                dblSirocMetres = sirocResult.MligeL;
             }
             else
             {
@@ -431,7 +431,7 @@ namespace ThermoCalc2012.SirocDK
                 strSirocLaengde = SirocTungLige_Længde;
                 strSirocSvarEnhet = SirocTungLige_SvarEnhet;
                 intSirocCount = sirocResult.AligeT;
-                intSirocMetres = sirocResult.MligeT;
+                dblSirocMetres = sirocResult.MligeT;
             }
             PrintString += "\t\t\t\t\t\t\t<td class=\"Col_name\">" + strNavn + "</td>";
             PrintString += "\t\t\t\t\t\t\t<td class=\"Col_TUN\">" + strTUNSirocElement + "</td>";
@@ -439,7 +439,7 @@ namespace ThermoCalc2012.SirocDK
             PrintString += "\t\t\t\t\t\t\t<td class=\"Col_4\">" + strSirocBredde + "</td>";
             PrintString += "\t\t\t\t\t\t\t<td class=\"Col_5\">" + strSirocLaengde + "</td>";
             PrintString += "\t\t\t\t\t\t\t<td class=\"Col_6\">" + intSirocCount + "</td>";
-            PrintString += "\t\t\t\t\t\t\t<td class=\"Col_7\">" + intSirocMetres + "</td>";
+            PrintString += "\t\t\t\t\t\t\t<td class=\"Col_7\">" + dblSirocMetres + "</td>";
             PrintString += "\t\t\t\t\t\t\t<td class=\"Col_8\">" + strSirocSvarEnhet + "</td>";
             PrintString += "\t\t\t\t\t\t</tr>";
             PrintString += "\t\t\t\t\t\t<tr>";
@@ -452,7 +452,7 @@ namespace ThermoCalc2012.SirocDK
                 strSirocLaengde = SirocLetUtvHjorne_Længde;
                 strSirocSvarEnhet = SirocLetUtvHjorne_SvarEnhet;
                 intSirocCount = sirocResult.AuhjL;
-                intSirocMetres = sirocResult.MuhjL;
+                dblSirocMetres = sirocResult.MuhjL;
             }
             else
             {
@@ -463,7 +463,7 @@ namespace ThermoCalc2012.SirocDK
                 strSirocLaengde = SirocTungUtvHjorne_Længde;
                 strSirocSvarEnhet = SirocTungUtvHjorne_SvarEnhet;
                 intSirocCount = sirocResult.AuhjT;
-                intSirocMetres = sirocResult.MuhjT;
+                dblSirocMetres = sirocResult.MuhjT;
             }
             PrintString += "\t\t\t\t\t\t\t<td class=\"Col_name\">" + strNavn + "</td>";
             PrintString += "\t\t\t\t\t\t\t<td class=\"Col_TUN\">" + strTUNSirocElement + "</td>";
@@ -471,7 +471,7 @@ namespace ThermoCalc2012.SirocDK
             PrintString += "\t\t\t\t\t\t\t<td class=\"Col_4\">" + strSirocBredde + "</td>";
             PrintString += "\t\t\t\t\t\t\t<td class=\"Col_5\">" + strSirocLaengde + "</td>";
             PrintString += "\t\t\t\t\t\t\t<td class=\"Col_6\">" + intSirocCount + "</td>";
-            PrintString += "\t\t\t\t\t\t\t<td class=\"Col_7\">" + intSirocMetres + "</td>";
+            PrintString += "\t\t\t\t\t\t\t<td class=\"Col_7\">" + dblSirocMetres + "</td>";
             PrintString += "\t\t\t\t\t\t\t<td class=\"Col_8\">" + strSirocSvarEnhet + "</td>";
             PrintString += "\t\t\t\t\t\t</tr>";
 
@@ -484,7 +484,7 @@ namespace ThermoCalc2012.SirocDK
                 strSirocBredde = sirocResult.SirocLetInnvHjorne_Bredde;
                 strSirocLaengde = sirocResult.SirocLetInnvHjorne_Længde;
                 strSirocSvarEnhet = SirocLetInnvHjorne_SvarEnhet;
-                intSirocMetres = sirocResult.MihjL;
+                dblSirocMetres = sirocResult.MihjL;
                 intSirocCount = sirocResult.AihjL;
             }
             else
@@ -495,7 +495,7 @@ namespace ThermoCalc2012.SirocDK
                 strSirocBredde = sirocResult.SirocTungInnvHjorne_Bredde;
                 strSirocLaengde = sirocResult.SirocTungInnvHjorne_Længde;
                 strSirocSvarEnhet = SirocTungInnvHjorne_SvarEnhet;
-                intSirocMetres = sirocResult.MihjT;
+                dblSirocMetres = sirocResult.MihjT;
                 intSirocCount = sirocResult.AihjT;
             }
             PrintString += "\t\t\t\t\t\t\t<td class=\"Col_name\">" + strNavn + "</td>";
@@ -504,7 +504,7 @@ namespace ThermoCalc2012.SirocDK
             PrintString += "\t\t\t\t\t\t\t<td class=\"Col_4\">" + strSirocBredde + "</td>";
             PrintString += "\t\t\t\t\t\t\t<td class=\"Col_5\">" + strSirocLaengde + "</td>";
             PrintString += "\t\t\t\t\t\t\t<td class=\"Col_6\">" + intSirocCount + "</td>";
-            PrintString += "\t\t\t\t\t\t\t<td class=\"Col_7\">" + intSirocMetres + "</td>";
+            PrintString += "\t\t\t\t\t\t\t<td class=\"Col_7\">" + dblSirocMetres + "</td>";
             PrintString += "\t\t\t\t\t\t\t<td class=\"Col_8\">" + strSirocSvarEnhet + "</td>";
             PrintString += "\t\t\t\t\t\t</tr>";
 

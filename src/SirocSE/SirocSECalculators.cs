@@ -5,10 +5,10 @@ namespace ThermoCalc2012.SirocSE
 {
     public class SirocSECalculators
     {
-        public static SirocSECalcOutput SirocCalculator(SirocSECalcInput input)
+        public static SirocSECalcOutput CalculateSiroc(SirocSECalcInput input)
         {
             var result = new SirocSECalcOutput();
-            //Algenus noen utregninger
+            //Noen utregninger
             result.RAK = (int)Math.Ceiling((input.Om - input.YH * 1.2) * 1.05 / 1.2);
             if (input.LH > 400)
             {

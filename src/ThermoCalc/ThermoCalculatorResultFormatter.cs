@@ -56,13 +56,13 @@ namespace ThermoCalc2012.ThermoCalc
             strOut += "               <table border=\"0\" width=\"95%\">";
             strOut += "                  <tr>";
             string strDate = "";
-            string dagsDato = null;
+            string sMonthString = null;
             DateTime dtDate = DateTime.Now;
             string sYearString = dtDate.Year.ToString();
-            dagsDato = dtDate.Month.ToString();
-            if (int.Parse(dagsDato) < 10)
+            sMonthString = dtDate.Month.ToString();
+            if (int.Parse(sMonthString) < 10)
             {
-                dagsDato = "0" + dagsDato;
+                sMonthString = "0" + sMonthString;
             }
             string sDayString = dtDate.Day.ToString();
             if (dtDate.Day < 10)
@@ -70,7 +70,7 @@ namespace ThermoCalc2012.ThermoCalc
                 sDayString = "0" + dtDate.Day;
             }
             strDate = sDayString;
-            strDate = strDate + "." + dagsDato + "." + sYearString;
+            strDate = strDate + "." + sMonthString + "." + sYearString;
             strOut += "                     <td colspan=\"10\" class=\"horisontal_linje\" style=\"HEIGHT:20px\"><span style=\"FONT-SIZE:10px;FLOAT:right;\">  ";
             strOut += Resources.Resources.Dato + ":";
             strOut += strDate + "</span></td>";
@@ -395,10 +395,10 @@ namespace ThermoCalc2012.ThermoCalc
 
         }
 
-        private static string GetVarelinjeRows(bool showPrices, IEnumerable<Varelinje> tilbehor)
+        private static string GetVarelinjeRows(bool showPrices, IEnumerable<Varelinje> varelinjer)
         {
             string strOut = "";
-            foreach (Varelinje linje in tilbehor)
+            foreach (Varelinje linje in varelinjer)
             {
                 strOut += "                  <tr>";
                 if (!CalcCommon.IsSwedish())

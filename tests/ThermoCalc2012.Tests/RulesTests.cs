@@ -154,8 +154,8 @@ namespace ThermoCalc2012.Tests
         [Fact]
         public void SirocCalculator_UsesUPlatesOnlyAbove400()
         {
-            var high = SirocSECalculators.SirocCalculator(House(500));
-            var low = SirocSECalculators.SirocCalculator(House(400));
+            var high = SirocSECalculators.CalculateSiroc(House(500));
+            var low = SirocSECalculators.CalculateSiroc(House(400));
 
             // ceil((40 - 4,8) * 1,05 / 1,2) = 31 straight elements
             Assert.Equal(31, high.RAK);
