@@ -147,7 +147,6 @@ namespace ThermoCalc2012
       XPathNodeIterator nodeIterator = null;
 
       this.strPath = this.Server.MapPath("Sverige_len.xml");
-      this.myXPathDocument = null;
       this.myXPathDocument = new XPathDocument(this.strPath);
       navigator = this.myXPathDocument.CreateNavigator();
       nodeIterator = navigator.Select(
@@ -250,7 +249,6 @@ namespace ThermoCalc2012
       XPathNodeIterator nodeIterator = null;
 
       this.strPath = this.Server.MapPath("Sverige_len.xml");
-      this.myXPathDocument = null;
       this.myXPathDocument = new XPathDocument(this.strPath);
       navigator = this.myXPathDocument.CreateNavigator();
 

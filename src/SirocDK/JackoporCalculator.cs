@@ -16,10 +16,10 @@ namespace ThermoCalc2012.SirocDK
             {
                 result.PkSuperEPS80 = (int)Math.Ceiling((((input.Areal - 0.65 * input.Omkrets) * 2.0) / 2.88));               
             }
-            result.MSuperEPS80 = (((double)result.PkSuperEPS80) * 2.88);
+            result.MSuperEPS80 = result.PkSuperEPS80 * 2.88;
 
-            result.PkjP80 = (int)Math.Ceiling((double)input.UtvendigeHjorner * 0.6 / 4.32);
-            result.Mjp80 = ((double)result.PkjP80) * 4.32;
+            result.PkjP80 = (int)Math.Ceiling(input.UtvendigeHjorner * 0.6 / 4.32);
+            result.Mjp80 = result.PkjP80 * 4.32;
 
 
             return result;

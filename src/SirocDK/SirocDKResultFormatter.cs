@@ -619,7 +619,6 @@ namespace ThermoCalc2012.SirocDK
             PrintString += "\t\t\t\t\t</table>";
             PrintString += "\t\t\t\t</div>";
 
-            PrintString = PrintString == null ? "" : PrintString;
             //terrændækisolering
             PrintString += "\t\t\t\t<!-- Terrændækisolering -->";
             PrintString += "\t\t\t\t<div style=\"LEFT: 5px; MARGIN-RIGHT: 10px; POSITION: relative; TOP: 20px\">";
@@ -689,7 +688,6 @@ namespace ThermoCalc2012.SirocDK
             PrintString += "\t\t\t\t\t</table>";
             PrintString += "\t\t\t\t</div>";
 
-            PrintString = PrintString == null ? "" : PrintString;
             //frostisolering
             PrintString += "\t\t\t\t<!-- Frostisolering -->";
             PrintString += "\t\t\t\t<div style=\"LEFT: 5px; MARGIN-RIGHT: 10px; POSITION: relative; TOP: 20px\">";
@@ -756,8 +754,6 @@ namespace ThermoCalc2012.SirocDK
             PrintString += "\t\t\t\t\t</table>";
             PrintString += "\t\t\t\t</div>";
 
-            PrintString = PrintString == null ? "" : PrintString;
-            PrintString = PrintString == null ? "" : PrintString;
             //tillæg
             PrintString += "\t\t\t\t<!-- Tillegg -->";
             PrintString += "\t\t\t\t<div style=\"LEFT: 5px; MARGIN-RIGHT: 10px; POSITION: relative; TOP: 20px\">";

@@ -120,11 +120,11 @@ namespace ThermoCalc2012.ThermoCalc
       {
         result.arrSmyglistRes[i, 0] = System.Convert.ToDouble(this.arrSmyglist[i, 0]) *
           System.Convert.ToDouble(this.arrSmyglist[i, 1]) * System.Convert.ToDouble(this.arrSmyglist[i, 2]);
-        result.vd = result.vd + System.Convert.ToDouble(result.arrSmyglistRes[i, 0]);
+        result.vd = result.vd + result.arrSmyglistRes[i, 0];
 
         result.arrSmyglistRes[i, 0] = (System.Convert.ToDouble(this.arrSmyglist[i, 0]) +
           System.Convert.ToDouble(this.arrSmyglist[i, 1])) * 2 * System.Convert.ToDouble(this.arrSmyglist[i, 2]);
-        result.Smug_meter = result.Smug_meter + System.Convert.ToDouble(result.arrSmyglistRes[i, 0]);
+        result.Smug_meter = result.Smug_meter + result.arrSmyglistRes[i, 0];
       }
 
       result.hjblSTD = MathHelper.Ceiling(

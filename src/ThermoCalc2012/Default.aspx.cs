@@ -260,7 +260,7 @@ namespace ThermoCalc2012
 
         private void SendEmail()
         {
-            string toAddress = (string)Request.Form["email"];
+            string toAddress = Request.Form["email"];
             string htmlBody = thermocalc.ThermoCalculatorResultFormatter.SkrivUtSvarSkjema(this.ThermoCalc, this.ThermoCalcResult, this.Customer, false, true,"");
 
             String htmlAnswer = "<span style=\"color:green\" > Email sendt til " + System.Web.HttpUtility.HtmlEncode(toAddress) + " </span>";
